@@ -1,0 +1,186 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PrinoVex.Main;
+using TORTEZA.PrinoVex.Recovery.EDBFinder.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EDBFinder.Tests
+{
+    /// <summary>
+    /// The jobs driven through FrmMain's own handlers. Each test builds the form on a foreground
+    /// thread of its own, as FrmMain's FileFound handler ignores background threads.
+    /// </summary>
+    public class FrmMainTests
+    {
+        private static void WithForm(Action<FrmMain> p_objTest)
+        {
+            Exception objFailure = null;
+            Thread objThread = new Thread(() =>
+            {
+                try
+                {
+                    using (FrmMain objForm = new FrmMain())
+                    {
+                        IntPtr hWnd = objForm.Handle;
+                        p_objTest(objForm);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    objFailure = ex;
+                }
+            });
+            objThread.SetApartmentState(ApartmentState.STA);
+            objThread.Start();
+            objThread.Join();
+            if (objFailure != null)
+            {
+                throw new Exception(objFailure.Message, objFailure);
+            }
+        }
+
+        private static T Field<T>(object p_objOwner, string p_strName)
+        {
+            return (T)p_objOwner.GetType().GetField(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_objOwner);
+        }
+
+        private static void SetField(object p_objOwner, string p_strName, object p_objValue)
+        {
+            p_objOwner.GetType().GetField(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(p_objOwner, p_objValue);
+        }
+
+        private static void Call(object p_objOwner, string p_strName, params object[] p_arrArgs)
+        {
+            p_objOwner.GetType().GetMethod(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_objOwner, p_arrArgs);
+        }
+
+        [Fact]
+        public void Load_ShowsDemoTitleAndBuyButton()
+        {
+            WithForm(objForm =>
+            {
+                Call(objForm, "FrmMain_Load", objForm, EventArgs.Empty);
+                Assert.Equal("EDB Finder 1.0 (Demo version)", objForm.Text);
+                Assert.True(Field<ToolStripButton>(objForm, "toolStripBtn_Buy").Available);
+            });
+        }
+
+        [Fact]
+        public void CheckingThisComputer_SelectsItOnce_UncheckingRemovesIt()
+        {
+            WithForm(objForm =>
+            {
+                TreeNode objNode = Field<TreeView>(objForm, "treeView_HostNames").Nodes[0];
+                Assert.Equal(Environment.MachineName, objNode.Text);
+
+                objNode.Checked = true;
+                Call(objForm, "treeView_HostNames_AfterCheck", objForm, new TreeViewEventArgs(objNode));
+                ArrayList arrSelected = Field<ArrayList>(objForm, "m_ArrLstSelectedHosts");
+                Assert.Equal(new object[] { Environment.MachineName }, arrSelected.ToArray());
+
+                objNode.Checked = false;
+                Assert.Empty(arrSelected);
+            });
+        }
+
+        [Fact]
+        public void Find_ListsOnlyTheEdbFilesUnderTheChosenDrive()
+        {
+            string strRoot = Path.Combine(Path.GetTempPath(), "edbfind-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(strRoot, "sub"));
+            File.WriteAllText(Path.Combine(strRoot, "a.edb"), "a");
+            File.WriteAllText(Path.Combine(strRoot, "sub", "B.EDB"), "b");
+            File.WriteAllText(Path.Combine(strRoot, "c.txt"), "c");
+            System.Diagnostics.Process.Start("ln", "-s \"" + strRoot + "\" \"" + Path.Combine(strRoot, "loop") + "\"").WaitForExit();
+            try
+            {
+                WithForm(objForm =>
+                {
+                    Field<TreeView>(objForm, "treeView_HostNames").Nodes[0].Checked = true;
+                    SetField(objForm, "m_blAllDrives", false);
+                    SetField(objForm, "m_strDrive", strRoot);
+
+                    Call(objForm, "FindEDB", objForm, new DoWorkEventArgs(null));
+
+                    DataGridView objGrid = Field<DataGridView>(objForm, "dataGridView_FileResult");
+                    string strMachine = Environment.MachineName.ToUpper();
+                    string[] arrRows = objGrid.Rows.Cast<DataGridViewRow>()
+                        .Select(objRow => string.Join("|", objRow.Cells.Cast<DataGridViewCell>().Skip(1).Select(objCell => objCell.Value)))
+                        .OrderBy(strRow => strRow, StringComparer.Ordinal).ToArray();
+                    Assert.Equal(new string[]
+                    {
+                        strMachine + "|B.EDB|" + Path.Combine(strRoot, "sub", "B.EDB") + "|0",
+                        strMachine + "|a.edb|" + Path.Combine(strRoot, "a.edb") + "|0",
+                    }, arrRows);
+                    Assert.Equal("2", Field<Label>(objForm, "label2").Text);
+                });
+            }
+            finally
+            {
+                File.Delete(Path.Combine(strRoot, "loop"));
+                Directory.Delete(strRoot, true);
+            }
+        }
+
+        [Fact]
+        public void CellClick_TicksAndUnticksTheRowAndItsCopyPath()
+        {
+            WithForm(objForm =>
+            {
+                DataGridView objGrid = Field<DataGridView>(objForm, "dataGridView_FileResult");
+                objGrid.Rows.Add(false, "SRV1", "a.edb", @"D:\DB\a.edb", 0.5);
+                objGrid.CurrentCell = objGrid.Rows[0].Cells[1];
+                Hashtable objToCopy = Field<Hashtable>(objForm, "m_HshTblFilesToCopy");
+
+                Call(objForm, "dataGridView_FileResult_CellClick", objGrid, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(true, objGrid.Rows[0].Cells[0].Value);
+                Assert.Equal(@"\\SRV1\D:\DB\a.edb", objToCopy[0]);
+
+                Call(objForm, "dataGridView_FileResult_CellClick", objGrid, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(false, objGrid.Rows[0].Cells[0].Value);
+                Assert.Empty(objToCopy);
+            });
+        }
+
+        [Fact]
+        public void Support_HandsTheSupportSiteToTheBrowser()
+        {
+            string strBin = Path.Combine(Path.GetTempPath(), "edbbrowser-" + Guid.NewGuid().ToString("N"));
+            string strRecord = Path.Combine(strBin, "address");
+            Directory.CreateDirectory(strBin);
+            File.WriteAllText(Path.Combine(strBin, "IEXPLORE.EXE"), "#!/bin/sh\necho \"$*\" > \"" + strRecord + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(strBin, "IEXPLORE.EXE") + "\"").WaitForExit();
+            string strPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", strBin + Path.PathSeparator + strPath);
+            try
+            {
+                WithForm(objForm => Call(objForm, "toolStripBtn_Support_Click", objForm, EventArgs.Empty));
+                for (int i = 0; i < 100 && !File.Exists(strRecord); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Equal(ConfigurationManager.OnlineSupportSite, File.ReadAllText(strRecord).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", strPath);
+                Directory.Delete(strBin, true);
+            }
+        }
+
+        [Fact]
+        public void Help_FileShipsBesideTheProgram()
+        {
+            string strProgramFolder = Path.GetDirectoryName(new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath);
+            Assert.True(File.Exists(Path.Combine(strProgramFolder, ConfigurationManager.HelpFile)));
+        }
+    }
+}
