@@ -39,6 +39,7 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         private TreeNode m_objDomainNode = null;
         private FrmFind m_objFind = null;
         private BackgroundWorker m_objBckGrndWorker = null;
+        private ManualResetEvent m_objHostNamesFetched = new ManualResetEvent(false);
 
         private int m_intFileCnt, m_intFileCopiedCnt;
         /// <summary>
@@ -85,10 +86,9 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
 
                 if (!string.IsNullOrEmpty(m_strDomain))
                 {
-                    // Host names are fetched on a pool thread. PopulateTreeView runs on this
-                    // thread right after the splash and reads whatever list m_ArrLstHostNames
-                    // refers to at that moment. GetDomainHostNames replaces the reference; it does
-                    // not fill the existing list.
+                    // Host names are fetched on a pool thread during the splash. PopulateTreeView
+                    // runs on this thread once GetDomainHostNames has ended, and reads the list it
+                    // put in m_ArrLstHostNames.
                     ThreadPool.SetMaxThreads(1, 1);
                     ThreadPool.QueueUserWorkItem(new WaitCallback(GetDomainHostNames));
                 }
@@ -107,6 +107,10 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             // The splash must come before PopulateTreeView, so the tree is built only after the
             // 2-second pause.
             doSplash();
+            if (!string.IsNullOrEmpty(m_strDomain))
+            {
+                m_objHostNamesFetched.WaitOne();
+            }
             PopulateTreeView();
         }
 
@@ -151,6 +155,10 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                 m_objLogFile.Error(" Class : FrmMain, Fun : GetDomainHostNames");
                 m_objLogFile.Error(" " + ex.Message);
                 m_objLogFile.Error(" " + ex.Message);
+            }
+            finally
+            {
+                m_objHostNamesFetched.Set();
             }
         }
 
@@ -286,7 +294,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         {
             try
             {
-                toolStripBtn_CSV.Enabled = false;
                 // A search needs at least one checked host. FindEDB also relies on this for its
                 // final status update.
                 if (m_ArrLstSelectedHosts.Count <= 0)
@@ -363,6 +370,7 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                 toolStripBtn_Stop.Enabled = true;
                 toolStripBtn_Find.Enabled = false;
                 toolStripBtn_Copy.Enabled = false;
+                toolStripBtn_CSV.Enabled = false;
                 treeView_HostNames.Enabled = false;
                 m_HshTblFilesToCopy.Clear();
                 dataGridView_FileResult.Rows.Clear();

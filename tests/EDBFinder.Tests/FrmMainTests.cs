@@ -62,6 +62,30 @@ namespace EDBFinder.Tests
             p_objOwner.GetType().GetMethod(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_objOwner, p_arrArgs);
         }
 
+        /// <summary>
+        /// Runs p_objOpensDialog, and clicks the button named p_strButton on the modal dialog that
+        /// it opens.
+        /// </summary>
+        private static void Answer(string p_strButton, Action p_objOpensDialog)
+        {
+            using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                objTimer.Tick += (sender, e) =>
+                {
+                    foreach (Form objDialog in Application.OpenForms.Cast<Form>().Where(objOpen => objOpen.Modal).ToArray())
+                    {
+                        foreach (Button objButton in objDialog.Controls.OfType<Button>().Where(objButton => objButton.Text.Replace("&", "") == p_strButton))
+                        {
+                            objTimer.Stop();
+                            objButton.PerformClick();
+                        }
+                    }
+                };
+                objTimer.Start();
+                p_objOpensDialog();
+            }
+        }
+
         [Fact]
         public void Load_ShowsDemoTitleAndBuyButton()
         {
@@ -128,6 +152,20 @@ namespace EDBFinder.Tests
                 File.Delete(Path.Combine(strRoot, "loop"));
                 Directory.Delete(strRoot, true);
             }
+        }
+
+        [Fact]
+        public void Find_WithNoHostChecked_KeepsTheListExportable()
+        {
+            WithForm(objForm =>
+            {
+                ToolStripButton objCsv = Field<ToolStripButton>(objForm, "toolStripBtn_CSV");
+                objCsv.Enabled = true;
+
+                Answer("OK", () => Call(objForm, "toolStripBtn_Find_Click", objForm, EventArgs.Empty));
+
+                Assert.True(objCsv.Enabled);
+            });
         }
 
         [Fact]
