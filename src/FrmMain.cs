@@ -640,16 +640,16 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                     if (!string.IsNullOrEmpty(m_strPreMachine))
                     {
                         // Image 1 marks the host being searched and image 3 a host already done.
-                        // Nodes are looked up by the host-name key given to them in
-                        // PopulateTreeView.
-                        this.treeView_HostNames.Nodes[0].Nodes[p_strStatus].ImageIndex = 1;
-                        this.treeView_HostNames.Nodes[0].Nodes[m_strPreMachine].ImageIndex = 3;
+                        // Nodes are looked up, under the domain node or at the root, by the
+                        // host-name key given to them in PopulateTreeView.
+                        this.treeView_HostNames.Nodes.Find(p_strStatus, true)[0].ImageIndex = 1;
+                        this.treeView_HostNames.Nodes.Find(m_strPreMachine, true)[0].ImageIndex = 3;
                         m_strPreMachine = p_strStatus;
                         label_Searching.Text = "Searching " + p_strStatus;
                     }
                     else
                     {
-                        this.treeView_HostNames.Nodes[0].Nodes[p_strStatus].ImageIndex = 1;
+                        this.treeView_HostNames.Nodes.Find(p_strStatus, true)[0].ImageIndex = 1;
                         label_Searching.Text = "Searching " + p_strStatus;
                         m_strPreMachine = p_strStatus;
                     }
@@ -790,8 +790,9 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
 
             try
             {
-                // Selection is ignored during a search, while rows are still being added.
-                if (m_blFindFlg)
+                // Selection is ignored during a search, while rows are still being added, and on
+                // a header click, which has no row.
+                if (m_blFindFlg || e.RowIndex < 0)
                 {
                     return;
                 }
@@ -938,7 +939,7 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                         dtFileFnd.Rows.Add(objRecords);
                     }
                     Util.CreateCSVFile(dtFileFnd, sFileNameToExport, true);
-                    label_Searching.Text = "Saving csv file";
+                    label_Searching.Text = "Csv file saved";
                     pictureBox_process.Visible = false;
                     Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title, Messages.SAVE_AS_CSV_SUCCESSFULL, Choice.OK, IconType.INFORMATION);                   
                 }
