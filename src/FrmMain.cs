@@ -612,6 +612,11 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                         return;
                     }
                 }
+                // A job that ended while the question was open has nothing left to stop.
+                if (m_objBckGrndWorker == null)
+                {
+                    return;
+                }
                 // The stop flag is polled by both workers. A copy stops only between files, so a
                 // copy already in progress finishes first.
                 m_blStopFlg = true;

@@ -155,6 +155,32 @@ namespace EDBFinder.Tests
         }
 
         [Fact]
+        public void Stop_AnsweredAfterTheSearchEnded_LeavesTheNextSearchFree()
+        {
+            string strRoot = Path.Combine(Path.GetTempPath(), "edbstop-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strRoot);
+            File.WriteAllText(Path.Combine(strRoot, "a.edb"), "a");
+            try
+            {
+                WithForm(objForm =>
+                {
+                    Field<TreeView>(objForm, "treeView_HostNames").Nodes[0].Checked = true;
+                    SetField(objForm, "m_blAllDrives", false);
+                    SetField(objForm, "m_strDrive", strRoot);
+
+                    Answer("Yes", () => Call(objForm, "toolStripBtn_Stop_Click", objForm, EventArgs.Empty));
+                    Call(objForm, "FindEDB", objForm, new DoWorkEventArgs(null));
+
+                    Assert.Single(Field<DataGridView>(objForm, "dataGridView_FileResult").Rows.Cast<DataGridViewRow>());
+                });
+            }
+            finally
+            {
+                Directory.Delete(strRoot, true);
+            }
+        }
+
+        [Fact]
         public void Find_WithNoHostChecked_KeepsTheListExportable()
         {
             WithForm(objForm =>
