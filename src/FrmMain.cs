@@ -50,8 +50,9 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         private bool m_blStopFlg, m_blFindFlg;
         private string m_strPreMachine;
         /// <summary>
-        /// Maps a grid row index to the UNC path of the file in that row. Row indexes stay valid
-        /// because rows and this table are cleared together when a new search starts.
+        /// Maps a grid row to the UNC path of the file in that row. The row itself is the key, so a
+        /// sorted grid keeps each entry with its file; rows and this table are cleared together
+        /// when a new search starts.
         /// </summary>
         private Hashtable m_HshTblFilesToCopy;
 
@@ -805,18 +806,18 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
 
                 // A click toggles the row: selected rows are removed from the table and unselected
                 // rows are added.
-                if (m_HshTblFilesToCopy.Contains(intCurrRow))
+                if (m_HshTblFilesToCopy.Contains(dataGridView_FileResult.Rows[intCurrRow]))
                 {
                     dataGridView_FileResult.Rows[intCurrRow].Cells[0].Value = false;
-                    m_HshTblFilesToCopy.Remove(intCurrRow);
+                    m_HshTblFilesToCopy.Remove(dataGridView_FileResult.Rows[intCurrRow]);
                 }
                 else
                 {
                     dataGridView_FileResult.Rows[intCurrRow].Cells[0].Value = true;
-                    // The key is built from the machine and FilePath cells, for example SRV1 and
+                    // The path is built from the machine and FilePath cells, for example SRV1 and
                     // D:\DB\a.edb give \\SRV1\D:\DB\a.edb. The copy worker later turns the colon
                     // into $.
-                    m_HshTblFilesToCopy.Add(intCurrRow, @"\\" + dataGridView_FileResult.Rows[intCurrRow].Cells[1].Value.ToString() + @"\" + dataGridView_FileResult.Rows[intCurrRow].Cells[3].Value);
+                    m_HshTblFilesToCopy.Add(dataGridView_FileResult.Rows[intCurrRow], @"\\" + dataGridView_FileResult.Rows[intCurrRow].Cells[1].Value.ToString() + @"\" + dataGridView_FileResult.Rows[intCurrRow].Cells[3].Value);
                 }
             }
             catch(System.Exception ex)

@@ -195,21 +195,25 @@ namespace EDBFinder.Tests
         }
 
         [Fact]
-        public void CellClick_TicksAndUnticksTheRowAndItsCopyPath()
+        public void CellClick_TicksAndUnticksTheRowAndItsCopyPath_AlsoAfterASort()
         {
             WithForm(objForm =>
             {
                 DataGridView objGrid = Field<DataGridView>(objForm, "dataGridView_FileResult");
-                objGrid.Rows.Add(false, "SRV1", "a.edb", @"D:\DB\a.edb", 0.5);
+                objGrid.Rows.Add(false, "SRV1", "b.edb", @"D:\DB\b.edb", 0.5);
+                objGrid.Rows.Add(false, "SRV2", "a.edb", @"E:\a.edb", 0.1);
                 objGrid.CurrentCell = objGrid.Rows[0].Cells[1];
                 Hashtable objToCopy = Field<Hashtable>(objForm, "m_HshTblFilesToCopy");
 
                 Call(objForm, "dataGridView_FileResult_CellClick", objGrid, new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal(true, objGrid.Rows[0].Cells[0].Value);
-                Assert.Equal(@"\\SRV1\D:\DB\a.edb", objToCopy[0]);
+                Assert.Equal(new object[] { @"\\SRV1\D:\DB\b.edb" }, objToCopy.Values.Cast<object>().ToArray());
 
-                Call(objForm, "dataGridView_FileResult_CellClick", objGrid, new DataGridViewCellEventArgs(1, 0));
-                Assert.Equal(false, objGrid.Rows[0].Cells[0].Value);
+                // Sorted by file name, b.edb moves to the second row and keeps its tick.
+                objGrid.Sort(objGrid.Columns[2], ListSortDirection.Ascending);
+                objGrid.CurrentCell = objGrid.Rows[1].Cells[1];
+                Call(objForm, "dataGridView_FileResult_CellClick", objGrid, new DataGridViewCellEventArgs(1, 1));
+                Assert.Equal(false, objGrid.Rows[1].Cells[0].Value);
                 Assert.Empty(objToCopy);
             });
         }
