@@ -56,11 +56,11 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             this.treeView_HostNames = new System.Windows.Forms.TreeView();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.panel_Status = new System.Windows.Forms.Panel();
-            this.label3 = new System.Windows.Forms.Label();
+            this.label_Status = new System.Windows.Forms.Label();
             this.pictureBox_process = new System.Windows.Forms.PictureBox();
             this.label_Searching = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_FileCount = new System.Windows.Forms.Label();
+            this.label_FilesFound = new System.Windows.Forms.Label();
             this.SelectFile = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.MachineName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FileName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -339,11 +339,11 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             // 
             // panel_Status
             // 
-            this.panel_Status.Controls.Add(this.label3);
+            this.panel_Status.Controls.Add(this.label_Status);
             this.panel_Status.Controls.Add(this.pictureBox_process);
             this.panel_Status.Controls.Add(this.label_Searching);
-            this.panel_Status.Controls.Add(this.label2);
-            this.panel_Status.Controls.Add(this.label1);
+            this.panel_Status.Controls.Add(this.label_FileCount);
+            this.panel_Status.Controls.Add(this.label_FilesFound);
             this.panel_Status.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Status.Location = new System.Drawing.Point(1, 550);
             this.panel_Status.Margin = new System.Windows.Forms.Padding(0);
@@ -351,14 +351,14 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             this.panel_Status.Size = new System.Drawing.Size(792, 21);
             this.panel_Status.TabIndex = 4;
             // 
-            // label3
+            // label_Status
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(1, 3);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(45, 13);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "Status :";
+            this.label_Status.AutoSize = true;
+            this.label_Status.Location = new System.Drawing.Point(1, 3);
+            this.label_Status.Name = "label_Status";
+            this.label_Status.Size = new System.Drawing.Size(45, 13);
+            this.label_Status.TabIndex = 4;
+            this.label_Status.Text = "Status :";
             // 
             // pictureBox_process
             // 
@@ -380,26 +380,26 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             this.label_Searching.Text = "Searching";
             this.label_Searching.Visible = false;
             // 
-            // label2
+            // label_FileCount
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(495, 3);
-            this.label2.Margin = new System.Windows.Forms.Padding(0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(13, 13);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "0";
-            this.label2.Visible = false;
+            this.label_FileCount.AutoSize = true;
+            this.label_FileCount.Location = new System.Drawing.Point(495, 3);
+            this.label_FileCount.Margin = new System.Windows.Forms.Padding(0);
+            this.label_FileCount.Name = "label_FileCount";
+            this.label_FileCount.Size = new System.Drawing.Size(13, 13);
+            this.label_FileCount.TabIndex = 1;
+            this.label_FileCount.Text = "0";
+            this.label_FileCount.Visible = false;
             // 
-            // label1
+            // label_FilesFound
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(377, 3);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(117, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Number of files found :";
-            this.label1.Visible = false;
+            this.label_FilesFound.AutoSize = true;
+            this.label_FilesFound.Location = new System.Drawing.Point(377, 3);
+            this.label_FilesFound.Name = "label_FilesFound";
+            this.label_FilesFound.Size = new System.Drawing.Size(117, 13);
+            this.label_FilesFound.TabIndex = 0;
+            this.label_FilesFound.Text = "Number of files found :";
+            this.label_FilesFound.Visible = false;
             // 
             // SelectFile
             // 
@@ -489,13 +489,13 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         private System.Windows.Forms.Splitter splitter1;
         private System.Windows.Forms.TreeView treeView_HostNames;
         private System.Windows.Forms.Panel panel_Status;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label_FileCount;
+        private System.Windows.Forms.Label label_FilesFound;
         private System.Windows.Forms.PictureBox pictureBox_process;
         private System.Windows.Forms.Label label_Searching;
         private System.Windows.Forms.ToolStripButton toolStripBtn_Stop;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label_Status;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.ToolStripButton toolStripBtn_CSV;

@@ -365,9 +365,9 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                 m_blFindFlg = true;
                 pictureBox_process.Visible = true;
                 label_Searching.Visible = true;
-                label1.Visible = true;
-                label2.Visible = true;          
-                label2.Text = "0";
+                label_FilesFound.Visible = true;
+                label_FileCount.Visible = true;          
+                label_FileCount.Text = "0";
                 toolStripBtn_Stop.Enabled = true;
                 toolStripBtn_Find.Enabled = false;
                 toolStripBtn_Copy.Enabled = false;
@@ -494,8 +494,8 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             try
             {
                 pictureBox_process.Visible = false;
-                label1.Visible = false;
-                label2.Visible = false;
+                label_FilesFound.Visible = false;
+                label_FileCount.Visible = false;
                 toolStripBtn_Stop.Enabled = false;
                 toolStripBtn_Find.Enabled = true;
                 toolStripBtn_Copy.Enabled = true;
@@ -583,7 +583,7 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                 }
                 dataGridView_FileResult.Rows.Add(newRow);
                 m_intFileCnt += 1;
-                label2.Text = m_intFileCnt.ToString();
+                label_FileCount.Text = m_intFileCnt.ToString();
             }
             catch(System.Exception ex)
             {

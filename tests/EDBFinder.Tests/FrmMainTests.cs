@@ -144,7 +144,7 @@ namespace EDBFinder.Tests
                         strMachine + "|B.EDB|" + Path.Combine(strRoot, "sub", "B.EDB") + "|0",
                         strMachine + "|a.edb|" + Path.Combine(strRoot, "a.edb") + "|0",
                     }, arrRows);
-                    Assert.Equal("2", Field<Label>(objForm, "label2").Text);
+                    Assert.Equal("2", Field<Label>(objForm, "label_FileCount").Text);
                 });
             }
             finally
