@@ -57,7 +57,7 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         private Hashtable m_HshTblFilesToCopy;
 
         //delegates
-        private delegate void UpdateStatus(string p_objSrchStr);
+        private delegate void UpdateStatus(string p_strStatus);
         /// <summary>
         /// Same signature as m_objFileFinder_FileFound, so the handler can re-invoke itself on the
         /// UI thread.
@@ -741,8 +741,8 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         private void m_objBckGrndWorker_Copy(object sender, DoWorkEventArgs e)
         {
             m_intFileCopiedCnt = 0;
-            string p_strDestntFilePath = string.Empty;
-            string p_strFilePath = string.Empty;
+            string strDestntFilePath = string.Empty;
+            string strFilePath = string.Empty;
             UpdateStatus objUpdateStatus = UpdateStatusLabel;
             try
             {
@@ -759,22 +759,22 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
                                 return;
                             }
                             this.Invoke(objUpdateStatus, new object[] { strPath.Substring(strPath.LastIndexOf('\\')) });
-                            p_strFilePath = strPath;
-                            p_strDestntFilePath = e.Argument.ToString();
+                            strFilePath = strPath;
+                            strDestntFilePath = e.Argument.ToString();
                             // Example: the stored path \\SRV1\D:\DB\a.edb with folder E:\Out gives
                             // E:\Out\a.edb, and the source becomes \\SRV1\D$\DB\a.edb (the
                             // administrative share). Because files are copied with overwrite, a
                             // later file with the same name replaces an earlier one.
-                            p_strDestntFilePath += p_strFilePath.Substring(p_strFilePath.LastIndexOf('\\'));
-                            p_strFilePath = p_strFilePath.Replace(':', '$');
-                            System.IO.File.Copy(p_strFilePath, p_strDestntFilePath, true);
+                            strDestntFilePath += strFilePath.Substring(strFilePath.LastIndexOf('\\'));
+                            strFilePath = strFilePath.Replace(':', '$');
+                            System.IO.File.Copy(strFilePath, strDestntFilePath, true);
                             // Only successful copies are counted. A failed file is logged and
                             // skipped.
                             m_intFileCopiedCnt += 1;
                         }
                         catch (System.Exception ex)
                         {
-                            m_objLogFile.Fatal(" Could not copy " + p_strFilePath);
+                            m_objLogFile.Fatal(" Could not copy " + strFilePath);
                             m_objLogFile.Fatal(" " + ex.Message);
                             m_objLogFile.Fatal(" " + ex.StackTrace);
                         }
@@ -865,8 +865,7 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         {
             try
             {
-                string folder = Path.Combine(Application.StartupPath, ConfigurationManager.HelpFile);
-                Process.Start(folder);
+                Process.Start(Path.Combine(Application.StartupPath, ConfigurationManager.HelpFile));
             }
             catch (System.Exception ex)
             {
