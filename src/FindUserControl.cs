@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
@@ -19,7 +18,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         public string m_strUserName, m_strPassword, m_strDrive;
         public bool m_blAllDrive;
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public FindUserControl()
         {
             InitializeComponent();
@@ -38,7 +36,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void checkBox_AllDrives_CheckedChanged(object sender, EventArgs e)
         {
             try
@@ -54,7 +51,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void button_OK_Click(object sender, EventArgs e)
         {
             try
@@ -76,7 +72,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void button_Cancel_Click(object sender, EventArgs e)
         {
             try

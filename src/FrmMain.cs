@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.IO;
 using log4net;
@@ -64,7 +63,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         /// </summary>
         private delegate void UpdateGridView(object sender, FileFoundEventArgs e);
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public FrmMain()
         {
             InitializeComponent();
@@ -116,7 +114,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         }
 
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void doSplash()
         {
             try
@@ -142,7 +139,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         /// To get host names in current domain
         /// </summary>
         /// <param name="param"></param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void GetDomainHostNames(Object param)
         {
             try
@@ -166,7 +162,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         /// <summary>
         /// To Populate host names in Tree View control
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void PopulateTreeView()
         {
             try
@@ -202,7 +197,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void treeView_HostNames_AfterCheck(object sender, TreeViewEventArgs e)
         {
             try
@@ -290,7 +284,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Find_Click(object sender, EventArgs e)
         {
             try
@@ -325,7 +318,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void f_objFndUsrCntrl_OkBtnClickEvt(FindUserControl p_objFindUsrCntrl)
         {
             try
@@ -385,7 +377,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void f_objFndUsrCntrl_CancelBtnClickEvt()
         {
             try
@@ -408,7 +399,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void FindEDB(object sender, DoWorkEventArgs e)
         {
             string strCurrMachine = string.Empty;
@@ -488,7 +478,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void f_objBckGrndWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
@@ -541,7 +530,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
 
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void m_objFileFinder_FileFound(object sender, FileFoundEventArgs e)
         {
             // Search events arrive on the worker thread. The work is marshalled to the UI thread,
@@ -594,7 +582,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Stop_Click(object sender, EventArgs e)
         {
             try
@@ -636,7 +623,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void UpdateStatusLabel(string p_strStatus)
         {
             try
@@ -676,7 +662,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Copy_Click(object sender, EventArgs e)
         {
             try
@@ -737,7 +722,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
 
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void m_objBckGrndWorker_Copy(object sender, DoWorkEventArgs e)
         {
             m_intFileCopiedCnt = 0;
@@ -790,7 +774,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void dataGridView_FileResult_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
@@ -828,7 +811,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Support_Click(object sender, EventArgs e)
         {
             try
@@ -844,7 +826,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Exit_Click(object sender, EventArgs e)
         {
             try
@@ -860,7 +841,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Help_Click(object sender, EventArgs e)
         {
             try
@@ -876,7 +856,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
            
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void FrmMain_Load(object sender, EventArgs e)
         {
             try
@@ -902,7 +881,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_CSV_Click(object sender, EventArgs e)
         {
             label_Searching.Text = "Saving csv file";
@@ -957,7 +935,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
@@ -979,7 +956,6 @@ namespace TORTEZA.PrinoVex.Recovery.EDBFinder.UI
             }
         }
 
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void toolStripBtn_Buy_Click(object sender, EventArgs e)
         {
             try
